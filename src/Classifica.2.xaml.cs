@@ -10,11 +10,6 @@ namespace Angry_B_1_0
     /// </summary>
     public partial class Classifica : UserControl
     {
-        public Classifica()
-        {
-            InitializeComponent();
-        }
-
         /// <summary>
         /// Returns to the menu by replacing the content grid's children; a new Menù also restarts
         /// the menu music when it loads.

@@ -91,8 +91,12 @@ namespace Angry_B_1_0
         private void Timer_Tick(object sender, EventArgs e) // funzione utilizzata per farlo scattare ad ogni tick del timer
         {
             MainWindow main = (MainWindow)(Application.Current.MainWindow); // ottengo il riferimento alla mainwindow
-            // The flag is fed back in, so once it is set it stays set for later ticks.
+            // The timer is stopped during the update, so the message box's loop cannot run this
+            // tick again; it restarts only while the game goes on.
+            timer.Stop(); // fermo il timer del livello durante l'aggiornamento
             Bandiera = lev.UpdateLevel(cannon, Bandiera, canvas); // aggiorno il livello e ottengo il risultato della bandiera
+            if (Bandiera == null) // se la partita non è finita
+                timer.Start(); // riavvio il timer del livello
             if (Bandiera == "vittoria") // se la bandiera è settata come vittoria
             {
                 timer.Stop(); // fermo il timer del livello

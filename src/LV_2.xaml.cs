@@ -128,9 +128,12 @@ namespace Angry_B_1_0
         private void Timer_Tick(object sender, EventArgs e)
         {
             MainWindow main = (MainWindow)Application.Current.MainWindow;
-            // The returned state replaces Bandiera, so whatever UpdateLevel returns stays in place
-            // until the next tick.
+            // The timer is stopped during the update, so the message box's loop cannot run this
+            // tick again; it restarts only while the game goes on.
+            timer.Stop(); // ferma il timer durante l'aggiornamento
             Bandiera = lev.UpdateLevel(cannon, Bandiera, canvas);
+            if (Bandiera == null) // se la partita non è finita
+                timer.Start(); // riavvia il timer
             // Both timers are stopped before the modal dialog opens; otherwise ticks would keep
             // running while the dialog waits for input.
             if (Bandiera == "vittoria")

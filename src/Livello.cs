@@ -27,8 +27,8 @@ namespace Angry_B_1_0
             nemici.Add(nemico);
         }
         /// <summary>
-        /// The flag passes through unchanged until it is set to "sconfitta" or "vittoria". The same
-        /// result, and the message box, repeat on each call until the caller stops calling.
+        /// The flag passes through unchanged until it is set to "sconfitta" or "vittoria". The caller
+        /// stops calling once it is set, so the message box shows once.
         /// </summary>
         public string UpdateLevel(Cannone cann, string bandiera, Canvas canvas) // metodo che effettua gli aggiornamenti di natura più importante per il livello corrente
         {
@@ -121,9 +121,10 @@ namespace Angry_B_1_0
                     if (distance < raggioPalla) // se la distanza è inferiore al raggio della palla
                     {
                         canvas.Children.Remove(palleCannone[i].UIObject); // rimuovo la palla dal canvas
-                        // After removal, index i points to the next ball while the obstacle and
-                        // enemy loops go on. At the end of the list, palleCannone[i] then throws.
                         palleCannone.Remove(palleCannone[i]); // e dalla lista
+                        // The obstacle loop ends here, so a ball that touches two obstacles is
+                        // removed once and the next ball stays.
+                        break; // esco dal ciclo degli ostacoli
                     } 
                 }
                 for (int j = 0; j < nemici.Count; j++) // facendo gli stessi calcoli mi occupo adesso del controllo della collisione della palla con i nemici

@@ -3,8 +3,8 @@ using System;
 namespace Angry_B_1_0
 {
     /// <summary>
-    /// Ordering compares the time strings, not numbers: "10:00" sorts before "9:59" because '1'
-    /// &lt; '9'.
+    /// Ordering compares the length of the time strings first, then the strings: "9:59" sorts
+    /// before "10:00".
     /// </summary>
     public class Utente: IComparable
     { // classe utilizzata per memorizzare le informazioni del nome del giocatore, del livello completato e del relativo tempo
@@ -36,6 +36,8 @@ namespace Angry_B_1_0
         public int CompareTo(object obj) // ridefinizione del metodo CompareTo
         {
             Utente u = obj as Utente; // cast dell'oggetto
+            if (tempo.Length != u.tempo.Length) // se le stringhe hanno lunghezze diverse, la più lunga ha più cifre nei minuti
+                return tempo.Length.CompareTo(u.tempo.Length); // ottengo il risultato di paragone delle lunghezze
             return tempo.CompareTo(u.tempo); // ottengo il risultato di paragone
         }
     }

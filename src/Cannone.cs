@@ -81,9 +81,10 @@ namespace Angry_B_1_0
                 if (!res) // se la palla va eliminata
                 {
                     canvas.Children.Remove(palleCannone[i].UIObject); // la elimino dal canvas
-                    // Removing at index i moves the next ball into slot i, and the loop's i++ then
-                    // skips that ball for this tick.
+                    // Removing at index i moves the next ball into slot i, so i steps back and
+                    // that ball is still updated this tick.
                     palleCannone.Remove(palleCannone[i]); // e dalla lista
+                    i--; // la palla successiva prende il posto di quella rimossa
                 }
             }
         }

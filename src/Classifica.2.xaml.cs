@@ -24,9 +24,9 @@ namespace Angry_B_1_0
         private void Bt_mtp1_Click(object sender, RoutedEventArgs e)
         {
             // The path is relative, so it resolves against the process's current directory.
-            // ReadAllLines throws if the file is missing.
+            // A missing file gives an empty list.
             string filePath = "Classifiche/Maratona1.txt"; // Specifica il percorso del file .txt
-            string[] lines = File.ReadAllLines(filePath);
+            string[] lines = File.Exists(filePath) ? File.ReadAllLines(filePath) : new string[0];
 
             Classifica1.Children.Clear(); // Pulisce il contenitore prima di aggiungere nuovi elementi
             for (int i = 0; i < lines.Length; i++)
@@ -72,7 +72,7 @@ namespace Angry_B_1_0
             // Same format as Maratona1: the last two characters of each line are hidden, and the
             // margin depends on the length of the last word.
             string filePath = "Classifiche/Maratona2.txt"; // Specifica il percorso del file .txt
-            string[] lines = File.ReadAllLines(filePath);
+            string[] lines = File.Exists(filePath) ? File.ReadAllLines(filePath) : new string[0];
 
             Classifica1.Children.Clear(); // Pulisce il contenitore prima di aggiungere nuovi elementi
             for (int i = 0; i < lines.Length; i++)
@@ -111,7 +111,7 @@ namespace Angry_B_1_0
             // Same format as Maratona1: the last two characters of each line are hidden, and the
             // margin depends on the length of the last word.
             string filePath = "Classifiche/Maratona3.txt"; // Specifica il percorso del file .txt
-            string[] lines = File.ReadAllLines(filePath);
+            string[] lines = File.Exists(filePath) ? File.ReadAllLines(filePath) : new string[0];
 
             Classifica1.Children.Clear(); // Pulisce il contenitore prima di aggiungere nuovi elementi
             for (int i = 0; i < lines.Length; i++)
@@ -150,7 +150,7 @@ namespace Angry_B_1_0
             // Corsa lines carry a longer ending: five characters are removed from the text shown,
             // and lines shorter than 5 characters throw.
             string filePath = "Classifiche/Corsa1.txt"; // Specifica il percorso del file .txt
-            string[] lines = File.ReadAllLines(filePath);
+            string[] lines = File.Exists(filePath) ? File.ReadAllLines(filePath) : new string[0];
 
             Classifica1.Children.Clear(); // Pulisce il contenitore prima di aggiungere nuovi elementi
             for (int i = 0; i < lines.Length; i++)
@@ -191,7 +191,7 @@ namespace Angry_B_1_0
             // Same format as Corsa1: five characters are cut, and the margin depends on the
             // position of the space four places from the end.
             string filePath = "Classifiche/Corsa2.txt"; // Specifica il percorso del file .txt
-            string[] lines = File.ReadAllLines(filePath);
+            string[] lines = File.Exists(filePath) ? File.ReadAllLines(filePath) : new string[0];
 
             Classifica1.Children.Clear(); // Pulisce il contenitore prima di aggiungere nuovi elementi
             for (int i = 0; i < lines.Length; i++)
@@ -227,7 +227,7 @@ namespace Angry_B_1_0
             // Same format as Corsa1: five characters are cut, and the margin depends on the
             // position of the space four places from the end.
             string filePath = "Classifiche/Corsa3.txt"; // Specifica il percorso del file .txt
-            string[] lines = File.ReadAllLines(filePath);
+            string[] lines = File.Exists(filePath) ? File.ReadAllLines(filePath) : new string[0];
 
             Classifica1.Children.Clear(); // Pulisce il contenitore prima di aggiungere nuovi elementi
             for (int i = 0; i < lines.Length; i++)

@@ -27,6 +27,8 @@ namespace Angry_B_1_0
         {
             List<Utente> utenti = new List<Utente>(); // creo una lista di utenti
             System.Xml.Serialization.XmlSerializer reader = new System.Xml.Serialization.XmlSerializer(utenti.GetType()); // creo l'oggetto per la deserializzazione
+            if (!System.IO.File.Exists("utenti.xml")) // se non è ancora stato salvato nessun tempo
+                return utenti; // restituisco la lista vuota
             System.IO.StreamReader file = new System.IO.StreamReader("utenti.xml"); // apro il file in lettura
             // DTDs are refused and no resolver is set, so the file cannot pull in external
             // entities.

@@ -87,6 +87,7 @@ namespace Angry_B_1_0
                     palleCannone[i].Velocity.Y *= -0.8; // inverto la velocità del vettore della y
                     palleCannone[i].Position.Y += 2; // sposto leggermente la palla nella direzione opposta a quella precedente, in questo caso in basso
                 }
+                bool rimossa = false; // indica se la palla è stata rimossa da un ostacolo
                 // controllo le collisioni della palla con gli ostacoli
                 foreach (Oggetto o in ostacoli)
                 {
@@ -123,10 +124,14 @@ namespace Angry_B_1_0
                         canvas.Children.Remove(palleCannone[i].UIObject); // rimuovo la palla dal canvas
                         palleCannone.Remove(palleCannone[i]); // e dalla lista
                         // The obstacle loop ends here, so a ball that touches two obstacles is
-                        // removed once and the next ball stays.
+                        // removed once; i steps back so the next ball, now at i, is checked too.
+                        i--; // la palla successiva prende il posto di quella rimossa
+                        rimossa = true; // segno la rimozione
                         break; // esco dal ciclo degli ostacoli
                     } 
                 }
+                if (rimossa) // una palla rimossa non colpisce più i nemici
+                    continue; // passo alla palla successiva
                 for (int j = 0; j < nemici.Count; j++) // facendo gli stessi calcoli mi occupo adesso del controllo della collisione della palla con i nemici
                 {
                     double corX3 = nemici[j].Position.X; // ottengo la coordinata x del nemico
@@ -172,9 +177,10 @@ namespace Angry_B_1_0
                     if (distance < larghezzaNemico + raggioPalla)
                     {
                         canvas.Children.Remove(nemici[j].UIObject); // rimuovo il nemico dal canvas
-                        // Removing at j shifts later enemies down, so the enemy after the one
-                        // removed is not tested against this ball this tick.
+                        // Removing at j shifts later enemies down, so j steps back and the enemy
+                        // after the one removed is still tested against this ball.
                         nemici.Remove(nemici[j]);// e dalla lista
+                        j--; // il nemico successivo prende il posto di quello rimosso
                     }
                 }
             }

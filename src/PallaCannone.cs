@@ -64,6 +64,8 @@ namespace Angry_B_1_0
         private void LifeTimer_Tick(object sender, EventArgs e)
         {
             lifeCounter++;
+            if (lifeCounter >= lifeSpan) // se la palla ha finito il suo tempo di vita
+                lifeTimer.Stop(); // fermo il timer, che non serve più
         }
 
         // Metodo per aggiornare la posizione della PallaCannone

@@ -37,8 +37,10 @@ namespace Angry_B_1_0.Tests
         }
 
         [Fact]
-        public void OttieniUtenti_FileDistribuito_ListaVuota()
+        public void OttieniUtenti_SenzaFileOFileDistribuito_ListaVuota()
         {
+            Assert.Empty(GestioneFile.OttieniUtenti()); // come Classifica prima del primo salvataggio
+
             File.Copy(Path.Combine(vecchiaCartella, "utenti.xml"), "utenti.xml");
 
             Assert.Empty(GestioneFile.OttieniUtenti());

@@ -101,6 +101,7 @@ namespace Angry_B_1_0
             {
                 timer.Stop(); // fermo il timer del livello
                 crono.Stop(); // fermo il cronometro di gioco
+                peggle_lv.Stop(); // fermo la musica di sottofondo del livello
                 string time = OttieniStringaTempo(); // ottengo la stringa del tempo impiegato
                 // canvas.Tag is passed as the level name. If Tag is not set, the value is null.
                 SalvaTempo tempo = new SalvaTempo(time, (string)canvas.Tag); // apro una finestra di inserimento passando il tempo e il tag del livello attuale
@@ -119,6 +120,7 @@ namespace Angry_B_1_0
                 // level that has been removed.
                 timer.Stop(); // fermo il timer del livello
                 crono.Stop(); // fermo il cronometro di gioco
+                peggle_lv.Stop(); // fermo la musica di sottofondo del livello
                 main.gr_contenuto.Children.Clear(); // vado a pulire il mainwindow
                 main.gr_contenuto.Children.Add(new Livelli()); // e inserisco un nuovo contenuto
             }

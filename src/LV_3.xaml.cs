@@ -143,6 +143,7 @@ namespace Angry_B_1_0
             {
                 timer.Stop();
                 crono.Stop();           // ferma il cronometro
+                peggle_lv.Stop();       // ferma la musica di sottofondo
                 string tempo = OttieniStringaTempo();
                 // canvas.Tag tells SalvaTempo which level the time belongs to. The cast yields
                 // null if no Tag was set.
@@ -160,6 +161,7 @@ namespace Angry_B_1_0
             {
                 timer.Stop();
                 crono.Stop();           // ferma il cronometro
+                peggle_lv.Stop();       // ferma la musica di sottofondo
                 main.gr_contenuto.Children.Clear();
                 main.gr_contenuto.Children.Add(new Livelli());
             }
